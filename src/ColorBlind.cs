@@ -92,8 +92,8 @@ public class ColorBlind : MonoBehaviour {
                 // Spawns one firework per second at a random screen point, at half the far clip
                 // distance (far 1000 gives depth 500).
                 Vector3 a = Camera.main.ScreenToWorldPoint(new Vector3(Random.Range(0, Screen.width), Random.Range(0, Screen.height), Camera.main.farClipPlane / 2));
-                Instantiate(firework, a, Quaternion.identity);
-                firework.renderer.sortingLayerName = "controls";
+                GameObject spawned = (GameObject)Instantiate(firework, a, Quaternion.identity);
+                spawned.renderer.sortingLayerName = "controls";
                 fireworktime = 0f;
             }
         } 

@@ -85,10 +85,8 @@ public class ControlBox : MonoBehaviour {
 					ifSuccess = 1;
 				}
 				Vector3 randompos = Camera.main.ScreenToWorldPoint (new Vector3 (Random.Range (0, Screen.width), Random.Range (0, Screen.height), Camera.main.farClipPlane / 2f));
-				Instantiate (firework, randompos, Quaternion.identity);
-				// This writes the sorting layer on the prefab, not on the clone just created, so
-				// it only affects later spawns.
-				firework.GetComponent<Renderer> ().sortingLayerName = "controls";
+				GameObject spawned = (GameObject)Instantiate (firework, randompos, Quaternion.identity);
+				spawned.GetComponent<Renderer> ().sortingLayerName = "controls";
 				fireworktime = 0;
 			}
 		}

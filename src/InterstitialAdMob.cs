@@ -30,6 +30,10 @@ public class InterstitialAdMob : MonoBehaviour {
 
 	}
 
+	void OnDestroy () {
+		interstitial.Destroy();
+	}
+
 	private void RequestInterstitial()
 	{
 		

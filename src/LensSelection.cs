@@ -110,8 +110,8 @@ public class LensSelection : MonoBehaviour {
 
 			if (fireworktime > 1.0f) {
 				Vector3 randompos = Camera.main.ScreenToWorldPoint (new Vector3 (Random.Range (0, Screen.width), Random.Range (0, Screen.height), Camera.main.farClipPlane / 2f));
-				Instantiate (firework, randompos, Quaternion.identity);
-				firework.GetComponent<Renderer>().sortingLayerName = "controls";
+				GameObject spawned = (GameObject)Instantiate (firework, randompos, Quaternion.identity);
+				spawned.GetComponent<Renderer>().sortingLayerName = "controls";
 				fireworktime = 0;
 			}
 		}
@@ -129,9 +129,10 @@ public class LensSelection : MonoBehaviour {
 			Vector2 mouseDown = new Vector2(Input.mousePosition.x, Input.mousePosition.y);
 			RaycastHit2D hit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(mouseDown), Vector2.zero);
 			if (hit) {
-				// Any hit, even on btnNext or a non-button collider, first resets the face and
-				// clears every spawned lens, so only one lens exists at a time.
-				DestroyExistingLens();
+				// A hit while an eye is open first resets the face and clears every spawned lens, so
+				// only one lens exists at a time; an accepted lens stays.
+				if (site == 0 || site == 2)
+					DestroyExistingLens();
 				if (hit.transform.name.Equals ("btnLens1")) {
                     selectionSound.Play();
                     Instantiate (lens [0], hit.transform.position, Quaternion.identity);

@@ -95,10 +95,8 @@ public class ShortVision : MonoBehaviour {
 			// plane so it lies inside the camera's view.
 			if (fireworktime>1){
 				Vector3 worldFirework= Camera.main.ScreenToWorldPoint(new Vector3(UnityEngine.Random.Range(0,Screen.width), UnityEngine.Random.Range(0,Screen.height),Camera.main.farClipPlane/2f));
-				Instantiate(firework,worldFirework,Quaternion.identity);
-				// This sets the sorting layer on the prefab, not on the new copy, so it affects
-				// only later spawns.
-				firework.renderer.sortingLayerName = "controls";
+				GameObject spawned = (GameObject)Instantiate(firework,worldFirework,Quaternion.identity);
+				spawned.renderer.sortingLayerName = "controls";
 				fireworktime=0;
 			}
 		}

@@ -27,6 +27,20 @@ public class CleaningTests : HostTest {
 	}
 
 	[Fact]
+	public void DropsMadeTogetherEachFadeTheSpot () {
+		Play ("load BoyCleaningEyes");
+		GameObject drop = GameObject.Find ("ControlBox").GetComponent<ControlBox> ().controls[0].GetComponent<Dropper> ().bubble;
+		GameObject[] drops = { (GameObject)Object.Instantiate (drop, Vector3.zero, Quaternion.identity), (GameObject)Object.Instantiate (drop, Vector3.zero, Quaternion.identity) };
+		Play ("wait 0.02");
+		GameObject spot = GameObject.Find ("red-eye-leftspot");
+		foreach (GameObject made in drops)
+			made.transform.position = spot.transform.position;
+		Play ("wait 0.02");
+
+		Assert.Equal (0.34f, spot.renderer.material.color.a, 3);
+	}
+
+	[Fact]
 	public void TheTissueWaitsForTheDrops () {
 		Play ("load GirlCleaningEyes", "tap dropper", "point pos1", "wait 7", "tap tissue");
 

@@ -9,11 +9,12 @@ public class LensTests : HostTest {
 		Assert.Contains ("+excellent", lines);
 		Assert.Contains ("+Image2", lines);
 		Assert.False (GameObject.Find ("btnLens5").collider2D.enabled);
-		lines = Play ("wait 2");
+		// A tap on the accepted lens during the pause keeps it.
+		lines = Play ("tap Lens3(Clone)", "wait 2");
 		Assert.Contains ("-shuter_left", lines);
 		Assert.True (GameObject.Find ("btnLens5").collider2D.enabled);
 
-		lines = Play ("tap btnLens5", "point shuter_left", "wait 0.5", "wait 2.1");
+		lines = Play ("tap btnLens5", "point shuter_left", "wait 0.5", "tap Lens5(Clone)", "wait 2.1");
 		Assert.Contains ("-Lens3(Clone)", lines);
 		Assert.Contains ("+btnNext", lines);
 		Assert.Single (lines, "sound success");

@@ -1,5 +1,6 @@
 // Stand-in for the engine's player loop (the engine itself can't be had here): the scene's live
-// objects, played one frame at a time, with trigger contacts, deferred destroys and level loads.
+// objects, played one frame at a time, with trigger contacts, deferred destroys (each told to the
+// object's behaviours) and level loads.
 // The host that stands in for the player sets the scenes up and hands in levelLoader.
 using System;
 using System.Collections.Generic;
@@ -27,7 +28,7 @@ namespace UnityEngine
 
 		public static void Clear () {
 			foreach (GameObject go in scene)
-				go.destroyed = true;
+				Gone (go);
 			scene.Clear ();
 			destroys.Clear ();
 			contacts.Clear ();
@@ -57,7 +58,7 @@ namespace UnityEngine
 			foreach (KeyValuePair<GameObject, double> due in destroys.Where (d => d.Value <= time).ToList ()) {
 				destroys.Remove (due);
 				foreach (GameObject part in Tree (due.Key)) {
-					part.destroyed = true;
+					Gone (part);
 					scene.Remove (part);
 				}
 			}
@@ -70,6 +71,13 @@ namespace UnityEngine
 
 		internal static void Destroy (GameObject go, float delay) {
 			destroys.Add (new KeyValuePair<GameObject, double> (go, time + delay));
+		}
+
+		// Marks the object destroyed and tells its started behaviours.
+		static void Gone (GameObject go) {
+			go.destroyed = true;
+			foreach (MonoBehaviour behaviour in go.components.OfType<MonoBehaviour> ().Where (b => b.started))
+				Send (behaviour, "OnDestroy");
 		}
 
 		static IEnumerable<GameObject> Tree (GameObject go) {

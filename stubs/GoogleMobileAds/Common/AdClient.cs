@@ -1,5 +1,6 @@
 // Stand-in for the ad service's native client (the service can't be had here, and there is no
-// network): a load always succeeds, and showing an ad writes a line saying which.
+// network): a load always succeeds, and showing or destroying an ad writes a line
+// saying which.
 using System;
 using GoogleMobileAds.Api;
 
@@ -60,6 +61,7 @@ namespace GoogleMobileAds.Common
 
 		public void DestroyInterstitial()
 		{
+			Console.WriteLine("ad destroyed: " + ad);
 			loaded = false;
 		}
 	}
