@@ -91,8 +91,8 @@ public class ColorBlind : MonoBehaviour {
             {
                 // Spawns one firework per second at a random screen point, at half the far clip
                 // distance (far 1000 gives depth 500).
-                Vector3 a = Camera.main.ScreenToWorldPoint(new Vector3(Random.Range(0, Screen.width), Random.Range(0, Screen.height), Camera.main.farClipPlane / 2));
-                GameObject spawned = (GameObject)Instantiate(firework, a, Quaternion.identity);
+                Vector3 worldFirework = Camera.main.ScreenToWorldPoint(new Vector3(Random.Range(0, Screen.width), Random.Range(0, Screen.height), Camera.main.farClipPlane / 2));
+                GameObject spawned = (GameObject)Instantiate(firework, worldFirework, Quaternion.identity);
                 spawned.renderer.sortingLayerName = "controls";
                 fireworktime = 0f;
             }
@@ -102,9 +102,9 @@ public class ColorBlind : MonoBehaviour {
     void clickButtons()
     {
         if (Input.GetMouseButtonDown(0)) {
-            Vector2 ray = new Vector2(Input.mousePosition.x, Input.mousePosition.y);
+            Vector2 mousePosition = new Vector2(Input.mousePosition.x, Input.mousePosition.y);
             // A zero-length ray only finds colliders under the pointer.
-            RaycastHit2D hit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(ray), Vector2.zero);
+            RaycastHit2D hit = Physics2D.Raycast(Camera.main.ScreenToWorldPoint(mousePosition), Vector2.zero);
             if (hit) {
                 Debug.Log(hit.transform.name);
                 // A tick counts only while its question is current. tickblue clicked at question 0
